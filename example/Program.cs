@@ -41,7 +41,7 @@ while (Console.ReadLine() is { } line)
         case "load": DalmevanChinese.AdsLoaded = true; break;
         case "interstitial": AdsHandler.Instance.ShowInterstitial(); break;
         case "rewarded": AdsHandler.Instance.ShowRewardedVideo(() => Console.WriteLine("reward granted")); break;
-        case "close": DalmevanChinese.CloseAd(); break;
+        case "close" or "skip": DalmevanChinese.CloseAd(line == "close"); break;
         case "register": RealNameService.Names[words[2]] = words[1]; break;
         case "accept":
             popup.InputName.text = words[1];

@@ -67,11 +67,10 @@ public class AdsHandler : MonoBehaviour
         if (DalmevanChinese.IsRewardedVideoAvailable())
         {
             Time.timeScale = 0;
-            // The callback runs the reward whatever its bool argument is, before restoring time
-            // scale.
+            // The reward runs only for a finished video, before time scale is restored.
             DalmevanChinese.ShowRewardedVideo(b =>
             {
-                onComplete?.Invoke();
+                if (b) onComplete?.Invoke();
                 Time.timeScale = 1;
             }, 
             () =>

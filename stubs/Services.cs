@@ -6,7 +6,7 @@ using System.Collections.Generic;
 public static class DalmevanChinese {
     public static bool AdsLoaded;
     public static bool BannerShown;
-    private static Action closeAd;
+    private static Action<bool> closeAd;
 
     public static void SetInterstitialAdsDisplayConditions(int a, int b, int c, int d)
     {
@@ -34,17 +34,17 @@ public static class DalmevanChinese {
 
     public static void ShowInterstitial(Action onClosed, Action onNotShown, bool b, string placement)
     {
-        closeAd = onClosed;
+        closeAd = _ => onClosed();
     }
 
     public static void ShowRewardedVideo(Action<bool> onClosed, Action onNotShown, string placement)
     {
-        closeAd = () => onClosed(true);
+        closeAd = onClosed;
     }
 
-    public static void CloseAd()
+    public static void CloseAd(bool finished)
     {
-        closeAd?.Invoke();
+        closeAd?.Invoke(finished);
         closeAd = null;
     }
 }
