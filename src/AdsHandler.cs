@@ -68,9 +68,9 @@ public class AdsHandler : MonoBehaviour
         {
             Time.timeScale = 0;
             // The reward runs only for a finished video, before time scale is restored.
-            DalmevanChinese.ShowRewardedVideo(b =>
+            DalmevanChinese.ShowRewardedVideo(finished =>
             {
-                if (b) onComplete?.Invoke();
+                if (finished) onComplete?.Invoke();
                 Time.timeScale = 1;
             }, 
             () =>
